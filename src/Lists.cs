@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static ZalleDor.ApplicationPath;
 using static ZalleDor.FileFunctions;
 using ZalleDor;
 using static ZalleDor.StringFunctions;
-using static ZalleDor.TenTecLibrary;
 
 
 namespace ZalleDor
