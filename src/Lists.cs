@@ -48,10 +48,10 @@ namespace ZalleDor
                         VariablesWatchListRecords s = new VariablesWatchListRecords();
 
 
-                        List<string> Temp = ParseCommaDelimitedData(line);
+                        List<string> fields = ParseCommaDelimitedData(line);
 
-                        s.Call = Temp[0];
-                        s.Description = Temp[1];
+                        s.Call = fields[0];
+                        s.Description = fields[1];
 
                         WatchListRecords.WatchlistRecords.Add(s);
 
