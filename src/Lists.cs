@@ -67,7 +67,7 @@ namespace ZalleDor
         public static string SearchWatchList(string Callsign)
         {
 
-            VariablesWatchListRecords found = WatchListRecords.WatchlistRecords.Find(new Predicate<VariablesWatchListRecords>(c => c.Call == Callsign));
+            VariablesWatchListRecords found = WatchListRecords.WatchlistRecords.Find(c => c.Call == Callsign);
             if (found != null)
             { return found.Description; }
 
@@ -79,7 +79,7 @@ namespace ZalleDor
         {
             try
             {
-                if (WatchListRecords.WatchlistRecords.Find(new Predicate<VariablesWatchListRecords>(c => c.Call == Callsign)) != null) { return true; }
+                if (WatchListRecords.WatchlistRecords.Find(c => c.Call == Callsign) != null) { return true; }
 
                 return false;
             }
