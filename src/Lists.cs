@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using static ZalleDor.FileFunctions;
-using ZalleDor;
 using static ZalleDor.StringFunctions;
 
 
